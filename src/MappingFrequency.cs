@@ -98,7 +98,7 @@ namespace WindowsForms
         public string[] GetModuleAllChannel(string basicFre)
         {
 
-            // Every case except the last two stores its table in ModuleFre, which the one-argument
+            // Every known band stores its table in ModuleFre, which the one-argument
             // ModuleChannleChange overloads then read. So the band chosen here stays in force for
             // later lookups until this is called again.
             switch (basicFre)
@@ -128,9 +128,8 @@ namespace WindowsForms
                 case "915MHZ":
                     ModuleFre = Fre_915;
                     break;
-                // This case leaves ModuleFre as it was, so the result is the table from the
-                // previous call, or null if no band was chosen yet.
                 case "2400GHZ":
+                    ModuleFre = Fre_2400;
                     break;
                 // An unrecognised band string returns null and leaves ModuleFre unchanged.
                 default:
@@ -586,8 +585,7 @@ namespace WindowsForms
 
         private void JZX2401()
         {
-            // Every entry has the same value, and no band name in GetModuleAllChannel selects
-            // Fre_2400.
+            // Every entry has the same value. The "2400GHZ" band selects Fre_2400.
             Fre_2400 = new string[]{ "2400", "2400", "2400", "2400", "2400", "2400", "2400", "2400" };
         }
         private void JZX2402() { }

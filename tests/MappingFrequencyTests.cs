@@ -25,6 +25,9 @@ namespace WindowsForms
             // 未知的基础频率返回 null，并保留之前选中的频段
             Assert.Null(mapping.GetModuleAllChannel("100MHZ"));
             Assert.Equal("912.2000", mapping.ModuleChannleChange("9"));
+            MappingFrequency jzx2401 = new MappingFrequency("JZX2401");
+            Assert.Equal(8, jzx2401.GetModuleAllChannel("2400GHZ").Length);
+            Assert.Equal("2400", jzx2401.ModuleChannleChange("2400GHZ", "1"));
         }
 
         [Fact]
