@@ -68,7 +68,7 @@ namespace WindowsForms
         public MappingFrequency(string moduleType, string basicFre)
         {
             ModuleTypeChange(moduleType);
-           
+            GetModuleAllChannel(basicFre);
         }
         /// <summary>
         /// 初始化
@@ -78,6 +78,7 @@ namespace WindowsForms
         public MappingFrequency(string moduleType, string basicFre, string channel)
         {
             ModuleTypeChange(moduleType);
+            GetModuleAllChannel(basicFre);
         }
 
         /// <summary>
@@ -88,6 +89,7 @@ namespace WindowsForms
         public MappingFrequency(string moduleType, string basicFre, int channel)
         {
             ModuleTypeChange(moduleType);
+            GetModuleAllChannel(basicFre);
         }
 
         /// <summary>

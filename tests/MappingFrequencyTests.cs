@@ -40,6 +40,14 @@ namespace WindowsForms
         }
 
         [Fact]
+        public void ConstructorWithBandChoosesIt()
+        {
+            MappingFrequency mapping = new MappingFrequency("JZX862", "433MHZ");
+            Assert.Equal(2, mapping.ModuleChannleChange(3));
+            Assert.Equal("433.3020 ", mapping.ModuleChannleChange("3"));
+        }
+
+        [Fact]
         public void ChannelTextMapsToFrequency()
         {
             MappingFrequency mapping = new MappingFrequency("JZX862");
