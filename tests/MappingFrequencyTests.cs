@@ -45,6 +45,8 @@ namespace WindowsForms
             MappingFrequency mapping = new MappingFrequency("JZX862", "433MHZ");
             Assert.Equal(2, mapping.ModuleChannleChange(3));
             Assert.Equal("433.3020 ", mapping.ModuleChannleChange("3"));
+            Assert.Equal(2, new MappingFrequency("JZX862", "433MHZ", "3").ModuleChannleChange(3));
+            Assert.Equal(2, new MappingFrequency("JZX862", "433MHZ", 3).ModuleChannleChange(3));
         }
 
         [Fact]
