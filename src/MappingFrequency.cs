@@ -32,7 +32,7 @@ namespace WindowsForms
 
 
         //868/915MHZ 频率通道
-        string[] Fre_811;
+        string[] Fre_868_915;
         /// <summary>
         /// 储存模块频点数组
         /// </summary>
@@ -113,10 +113,10 @@ namespace WindowsForms
                 case "433/490MHZ":
                     ModuleFre = Fre_433;
                     break;
-                // Fre_811 holds the 868 MHz channels as entries 1 to 8 and the 915 MHz channels as
+                // Fre_868_915 holds the 868 MHz channels as entries 1 to 8 and the 915 MHz channels as
                 // entries 9 to 16. Channel 9 therefore maps to "912.2000".
                 case "868/915MHZ":
-                    ModuleFre = Fre_811;
+                    ModuleFre = Fre_868_915;
                     break;
                 case "433MHZ":
                     ModuleFre = Fre_433;
@@ -550,7 +550,7 @@ namespace WindowsForms
                                         "491.888", "491.717", "492.363", "492.828" };
             // Entries 1 to 8 are 868 MHz and entries 9 to 16 are 915 MHz. The channel number runs
             // across both halves.
-            Fre_811 = new string[] { "868.0500", "868.3500", "868.5750", "869.2250", "869.3500", "869.6750", "869.5000", "869.2960", 
+            Fre_868_915 = new string[] { "868.0500", "868.3500", "868.5750", "869.2250", "869.3500", "869.6750", "869.5000", "869.2960", 
                                         "912.2000", "913.4288", "913.7360", "912.5072", "916.6940", "916.2332", "915.1580", "915.9260" };
         }
         private void JZX812() { }
