@@ -3,7 +3,7 @@ using Xunit;
 namespace WindowsForms
 {
     /// <summary>
-    /// MappingFrequency 的作业测试
+    /// MappingFrequency 的测试
     /// </summary>
     public class MappingFrequencyTests
     {
