@@ -113,8 +113,8 @@ namespace WindowsForms
                 case "433/490MHZ":
                     ModuleFre = Fre_433;
                     break;
-                // Fre_868_915 holds the 868 MHz channels as entries 1 to 8 and the 915 MHz channels as
-                // entries 9 to 16. Channel 9 therefore maps to "912.2000".
+                // Fre_868_915 holds the 868 MHz channels as entries 1 to 8 and the 915 MHz channels
+                // as entries 9 to 16. Channel 9 therefore maps to "912.2000".
                 case "868/915MHZ":
                     ModuleFre = Fre_868_915;
                     break;
